@@ -57,10 +57,10 @@ namespace MiniMusicPlayer
         /// </summary>
         string middlestring;
         /// <summary>
-        /// Skin subfolder under Images used to build every button image path; "black\\" for the
-        /// default skin, "white\\" for the other six.
+        /// Skin subfolder under Images used to build every button image path; "black/" for the
+        /// default skin, "white/" for the other six.
         /// </summary>
-        private string changeBackPath = "black\\";
+        private string changeBackPath = "black/";
         /// <summary>
         /// Image names for the play button at rest (_on) and while hovered (_down); PlayControl
         /// swaps them to the pause pair while playing, so hover handlers and skin changes keep the
@@ -77,7 +77,7 @@ namespace MiniMusicPlayer
         /// Playlist store: root MusicList with one MusicProperty element per song holding MusicUrl,
         /// MusicName and LikeCount.
         /// </summary>
-        string xmlfile = PathBase + "\\PlayerList.xml";
+        string xmlfile = PathBase + "/PlayerList.xml";
         public MiniMusicPlayer()
         {
             InitializeComponent();
@@ -215,13 +215,13 @@ namespace MiniMusicPlayer
             // is absent Ambupicture3.png is used instead.
             Random ran = new Random();
             int seed = ran.Next(1, 11);
-            if (System.IO.File.Exists(PathBase + "\\Images\\Ambupicture" + seed.ToString() + ".png"))
+            if (System.IO.File.Exists(PathBase + "/Images/Ambupicture" + seed.ToString() + ".png"))
             {
-                this.picBoxConver.Image = Image.FromFile(PathBase + "\\Images\\Ambupicture" + seed.ToString() + ".png");
+                this.picBoxConver.Image = Image.FromFile(PathBase + "/Images/Ambupicture" + seed.ToString() + ".png");
             }
             else
             {
-                this.picBoxConver.Image = Image.FromFile(PathBase + "\\Images\\Ambupicture3.png");
+                this.picBoxConver.Image = Image.FromFile(PathBase + "/Images/Ambupicture3.png");
             }
         }
         #endregion
@@ -326,7 +326,7 @@ namespace MiniMusicPlayer
                 this.timer1.Start();
                 this.playImage_on = "pause_on.png";
                 this.playImage_down = "pause_down.png";
-                btnPlay.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + playImage_on);
+                btnPlay.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + playImage_on);
                 // In the tray menu only the action that is not current stays enabled, and the
                 // check mark goes on the state just entered.
                 this.暂停SToolStripMenuItem.Enabled = true;
@@ -340,7 +340,7 @@ namespace MiniMusicPlayer
                 this.timer1.Stop();
                 this.playImage_on = "play_on.png";
                 this.playImage_down = "play_down.png";              
-                btnPlay.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + playImage_on);
+                btnPlay.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + playImage_on);
                 this.暂停SToolStripMenuItem.Enabled = false;
                 this.播放PToolStripMenuItem.Enabled = true;
                 this.暂停SToolStripMenuItem.Checked = true;
@@ -360,22 +360,22 @@ namespace MiniMusicPlayer
         /// </summary>
         private void btnPlay_MouseEnter(object sender, EventArgs e)
         {
-            this.btnPlay.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + playImage_down);
+            this.btnPlay.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + playImage_down);
         }
 
         private void btnPlay_MouseDown(object sender, MouseEventArgs e)
         {
-            this.btnPlay.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + playImage_on);
+            this.btnPlay.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + playImage_on);
         }
 
         private void btnPlay_MouseLeave(object sender, EventArgs e)
         {
-            this.btnPlay.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + playImage_on);
+            this.btnPlay.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + playImage_on);
         }
 
         private void btnPlay_MouseUp(object sender, MouseEventArgs e)
         {
-            this.btnPlay.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + playImage_down);
+            this.btnPlay.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + playImage_down);
         }
         #endregion
         #region 上一曲
@@ -390,22 +390,22 @@ namespace MiniMusicPlayer
 
         private void btnPreview_MouseEnter(object sender, EventArgs e)
         {
-            this.btnPreview.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "preview_down.png");
+            this.btnPreview.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "preview_down.png");
         }
 
         private void btnPreview_MouseDown(object sender, MouseEventArgs e)
         {
-            this.btnPreview.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "preview_on.png");
+            this.btnPreview.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "preview_on.png");
         }
 
         private void btnPreview_MouseLeave(object sender, EventArgs e)
         {
-            this.btnPreview.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "preview_on.png");
+            this.btnPreview.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "preview_on.png");
         }
 
         private void btnPreview_MouseUp(object sender, MouseEventArgs e)
         {
-            this.btnPreview.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "preview_down.png");
+            this.btnPreview.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "preview_down.png");
         }
         #endregion
         #region 下一曲
@@ -419,22 +419,22 @@ namespace MiniMusicPlayer
 
         private void btnNext_MouseEnter(object sender, EventArgs e)
         {
-            this.btnNext.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "next_down.png");
+            this.btnNext.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "next_down.png");
         }
 
         private void btnNext_MouseDown(object sender, MouseEventArgs e)
         {
-            this.btnNext.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "next_on.png");
+            this.btnNext.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "next_on.png");
         }
 
         private void btnNext_MouseLeave(object sender, EventArgs e)
         {
-            this.btnNext.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "next_on.png");
+            this.btnNext.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "next_on.png");
         }
 
         private void btnNext_MouseUp(object sender, MouseEventArgs e)
         {
-            this.btnNext.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "next_down.png");
+            this.btnNext.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "next_down.png");
         }
         #endregion
         #region 喜爱按钮
@@ -443,20 +443,20 @@ namespace MiniMusicPlayer
         /// </summary>
         private void btnFavorite_MouseDown(object sender, MouseEventArgs e)
         {
-            this.btnFavorite.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "favorite_on.png");
+            this.btnFavorite.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "favorite_on.png");
         }
 
         private void btnFavorite_MouseEnter(object sender, EventArgs e)
         {
-            this.btnFavorite.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "favorite_down.png");
+            this.btnFavorite.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "favorite_down.png");
         }
         private void btnFavorite_MouseLeave(object sender, EventArgs e)
         {
-            this.btnFavorite.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "favorite_on.png");
+            this.btnFavorite.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "favorite_on.png");
         }
         private void btnFavorite_MouseUp(object sender, MouseEventArgs e)
         {
-            this.btnFavorite.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "favorite_down.png");
+            this.btnFavorite.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "favorite_down.png");
         }
         #endregion
         #region 添加歌曲
@@ -465,19 +465,19 @@ namespace MiniMusicPlayer
         /// </summary>
         private void btnList_MouseDown(object sender, MouseEventArgs e)
         {
-            this.btnList.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "list_on.png");
+            this.btnList.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "list_on.png");
         }
         private void btnList_MouseEnter(object sender, EventArgs e)
         {
-            this.btnList.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "list_down.png");
+            this.btnList.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "list_down.png");
         }
         private void btnList_MouseLeave(object sender, EventArgs e)
         {
-            this.btnList.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "list_on.png");
+            this.btnList.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "list_on.png");
         }
         private void btnList_MouseUp(object sender, MouseEventArgs e)
         {
-            this.btnList.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "list_down.png");
+            this.btnList.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "list_down.png");
         }
         #endregion
         #region 关闭迷你音乐播放器，主窗口以及右键菜单
@@ -708,14 +708,17 @@ namespace MiniMusicPlayer
                 {
                     DateTime dt = DateTime.Parse(this.关机时间toolStripTextBox.Text);
                     TimeSpan tpspan1 = new TimeSpan(dt.Hour, dt.Minute, 0);
-                    // For an equal minute the user is asked first, and the shutdown tray icon is
-                    // set only when the answer equals DialogResult.OK. The past and future checks
+                    // For an equal minute the user is asked first; Yes shuts down at once and sets
+                    // the shutdown tray icon, No returns. The past and future checks
                     // below are both false for an equal minute, so nothing is stored in
                     // ShutDownTime on this path.
                     if (tpspan1.CompareTo(new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0)) == 0)
                     {
-                        if (MessageBox.Show("你设定的关机时间是当前计算机时间，是否直接关机？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.OK)
-                            this.MynotifyIcon.Icon = System.Drawing.Icon.ExtractAssociatedIcon(PathBase + "\\Images\\ShutDown_notifyIcon.ico");
+                        if (MessageBox.Show("你设定的关机时间是当前计算机时间，是否直接关机？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                        {
+                            this.MynotifyIcon.Icon = System.Drawing.Icon.ExtractAssociatedIcon(PathBase + "/Images/ShutDown_notifyIcon.ico");
+                            Process.Start("shutdown", "-s -t 0");
+                        }
                         else
                             return;
                     }
@@ -727,6 +730,7 @@ namespace MiniMusicPlayer
                     if (tpspan1.CompareTo(new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0)) > 0)
                     {
                         ShutDownTime = this.关机时间toolStripTextBox.Text;
+                        Process.Start("shutdown", "-s -t " + (int)(dt - DateTime.Now).TotalSeconds);
                         MessageBox.Show("成功设置定时关机，计算机将于“" + ShutDownTime + "”关机…… *︶︵︶*", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.关机时间toolStripTextBox.Visible = false;
                         this.取消定时关机QToolStripMenuItem.Visible = true;
@@ -750,7 +754,8 @@ namespace MiniMusicPlayer
         private void 取消定时关机QToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShutDownTime = "";
-            this.MynotifyIcon.Icon = System.Drawing.Icon.ExtractAssociatedIcon(PathBase + "\\Images\\notifyIcon.ico");
+            Process.Start("shutdown", "-a");
+            this.MynotifyIcon.Icon = System.Drawing.Icon.ExtractAssociatedIcon(PathBase + "/Images/notifyIcon.ico");
             this.取消定时关机QToolStripMenuItem.Visible = false;
             this.关机时间toolStripTextBox.Visible = false;
         }
@@ -896,50 +901,50 @@ namespace MiniMusicPlayer
         /// </summary>
         private void 默认DToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.BackgroundImage = Image.FromFile(PathBase + "\\Images\\ALLbackimages.png");
-            this.changeBackPath = "black\\";
+            this.BackgroundImage = Image.FromFile(PathBase + "/Images/ALLbackimages.png");
+            this.changeBackPath = "black/";
             SetBtnBlackBtn();
             SetItemCheck(true, false, false, false, false, false, false);
         }
         private void 木质WToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.BackgroundImage = Image.FromFile(PathBase + "\\Images\\ALLbackimages1.png");
-            this.changeBackPath = "white\\";
+            this.BackgroundImage = Image.FromFile(PathBase + "/Images/ALLbackimages1.png");
+            this.changeBackPath = "white/";
             SetBtnWhite();
             SetItemCheck(false, true, false, false, false, false, false);
         }
         private void 天空TToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.BackgroundImage = Image.FromFile(PathBase + "\\Images\\ALLbackimages2.png");
-            this.changeBackPath = "white\\";
+            this.BackgroundImage = Image.FromFile(PathBase + "/Images/ALLbackimages2.png");
+            this.changeBackPath = "white/";
             SetBtnWhite();
             SetItemCheck(false, false, true, false, false, false, false);
         }
         private void 纹理LToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.BackgroundImage = Image.FromFile(PathBase + "\\Images\\ALLbackimages3.png");
-            this.changeBackPath = "white\\";
+            this.BackgroundImage = Image.FromFile(PathBase + "/Images/ALLbackimages3.png");
+            this.changeBackPath = "white/";
             SetBtnWhite();
             SetItemCheck(false, false, false, true, false, false, false);
         }
         private void 宇宙EToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.BackgroundImage = Image.FromFile(PathBase + "\\Images\\ALLbackimages4.png");
-            this.changeBackPath = "white\\";
+            this.BackgroundImage = Image.FromFile(PathBase + "/Images/ALLbackimages4.png");
+            this.changeBackPath = "white/";
             SetBtnWhite();
             SetItemCheck(false, false, false, false, true, false, false);
         }
         private void 梦幻BToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.BackgroundImage = Image.FromFile(PathBase + "\\Images\\ALLbackimages5.png");
-            this.changeBackPath = "white\\";
+            this.BackgroundImage = Image.FromFile(PathBase + "/Images/ALLbackimages5.png");
+            this.changeBackPath = "white/";
             SetBtnWhite();
             SetItemCheck(false, false, false, false, false, true, false);
         }
         private void 抽象AToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.BackgroundImage = Image.FromFile(PathBase + "\\Images\\ALLbackimages6.png");
-            this.changeBackPath = "white\\";
+            this.BackgroundImage = Image.FromFile(PathBase + "/Images/ALLbackimages6.png");
+            this.changeBackPath = "white/";
             SetBtnWhite();
             SetItemCheck(false, false, false, false, false, false, true);
         }
@@ -959,11 +964,11 @@ namespace MiniMusicPlayer
         /// </summary>
         private void SetBtnWhite()
         {
-            btnPlay.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + playImage_on);
-            btnPreview.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "preview_on.png");
-            btnNext.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "next_on.png");
-            btnFavorite.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "favorite_on.png");
-            btnList.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "list_on.png");
+            btnPlay.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + playImage_on);
+            btnPreview.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "preview_on.png");
+            btnNext.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "next_on.png");
+            btnFavorite.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "favorite_on.png");
+            btnList.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "list_on.png");
         }
         /// <summary>
         /// Same loading as SetBtnWhite; the folder in changeBackPath alone decides which skin's
@@ -971,11 +976,11 @@ namespace MiniMusicPlayer
         /// </summary>
         private void SetBtnBlackBtn()
         {
-            btnPlay.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + playImage_on);
-            btnPreview.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "preview_on.png");
-            btnNext.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "next_on.png");
-            btnFavorite.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "favorite_on.png");
-            btnList.BackgroundImage = Image.FromFile(PathBase + "\\Images\\" + changeBackPath + "list_on.png");
+            btnPlay.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + playImage_on);
+            btnPreview.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "preview_on.png");
+            btnNext.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "next_on.png");
+            btnFavorite.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "favorite_on.png");
+            btnList.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "list_on.png");
         }
         /// <summary>
         /// Sets the check mark of the seven skin items from the arguments, in menu order.
