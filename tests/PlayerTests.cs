@@ -22,7 +22,7 @@ namespace MiniMusicPlayer.Tests
             Assert.Equal(PlayState.wmppsUndefined, Player(empty).playState);
             empty.Dispose();
 
-            string a = Wav("a.wav", 1), b = Wav("b.wav", 1), c = Wav("c.wav", 1);
+            string a = Wav("a.wav", 1), b = Wav("b.wav", 1), c = Wav("c;5.wav", 1);
             Playlist(a, 2, b, 5, c, 5);
             var form = Start();
             var player = Player(form);
@@ -35,6 +35,23 @@ namespace MiniMusicPlayer.Tests
             var tray = Get<NotifyIcon>(form, "MynotifyIcon");
             Assert.True(tray.Visible);
             Assert.Equal(10, tray.ContextMenuStrip.Items.Count);
+        }
+
+        [Fact]
+        public void Start_PlaylistFileCannotBeCreated_ShowsErrorAndStartsEmpty()
+        {
+            Directory.CreateDirectory(XmlFile);
+            try
+            {
+                global::MiniMusicPlayer.MiniMusicPlayer form = null;
+                var seen = Answer(DialogResult.OK, () => form = Start());
+                Assert.Single(seen);
+                Assert.Null(Player(form).currentMedia);
+            }
+            finally
+            {
+                Directory.Delete(XmlFile);
+            }
         }
 
         private static string Next(AxWMPLib.AxWindowsMediaPlayer player)
@@ -120,6 +137,7 @@ namespace MiniMusicPlayer.Tests
             Assert.Equal(("一首名字很长很长的歌曲标题---" + new string('歌', 60)).Substring(0, 63), Get<NotifyIcon>(form, "MynotifyIcon").Text);
             Assert.Equal("01:00 / 04:00", Get<Label>(form, "lblcurrenttime").Text);
             Assert.Equal(42, Get<Control>(form, "userControl11").Width);
+            Assert.Equal(26, new UCCurrentTime.UserControl1 { UCTime = 10 }.Width);
             Call(form, "lblMusicName_MouseMove", Mouse(MouseButtons.None, 1, 1));
             Assert.Equal("一首名字很长很长的歌曲标题", Get<ToolTip>(form, "toolTip1").GetToolTip(Get<Label>(form, "lblMusicName")));
 
@@ -351,14 +369,15 @@ namespace MiniMusicPlayer.Tests
         }
 
         [Fact]
-        public void PlayerError_OnMissingFile_BecomesFormsException()
+        public void PlayerError_OnMissingFile_ShowsReadErrorMessage()
         {
             string path = Wav("gone.wav", 1);
             Playlist(path, 0);
             var form = Start();
             File.Delete(path);
-            var error = Assert.Throws<Exception>(() => Call(form, "btnPlay_Click", EventArgs.Empty));
-            Assert.Equal("读取歌曲错误，请重试！", error.Message);
+            var seen = Answer(DialogResult.OK, () => Call(form, "btnPlay_Click", EventArgs.Empty));
+            Assert.Equal(new[] { "读取歌曲错误，请重试！" }, seen);
+            Assert.False(form.IsDisposed);
         }
     }
 }

@@ -119,10 +119,12 @@ namespace MiniMusicPlayer
         /// <summary>
         /// Reads every MusicProperty from the XML file, orders them by LikeCount descending and
         /// appends their MusicUrl values to the current playlist in that order. With an empty
-        /// MusicList it adds nothing.
+        /// MusicList, or no file because IsCreateXmlFile could not create it, it adds nothing.
         /// </summary>
         protected void FillCurrenrList()
         {
+            if (!File.Exists(xmlfile))
+                return;
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.Load(xmlfile);
             if (xmlDocument.SelectSingleNode("MusicList").ChildNodes.Count != 0)
@@ -134,17 +136,17 @@ namespace MiniMusicPlayer
                 {
                     XmlElement xmlelement = (XmlElement)childnode;
                     // URL and count are joined with ';' and split back below into a two-column
-                    // table, column 0 taking the text before the first ';' and column 1 the text
-                    // after it.
+                    // table, column 0 taking the text before the last ';' and column 1 the text
+                    // after it, so a ';' inside the path stays in the URL.
                     szmusicurllike[ssizemusic] = xmlelement.GetAttribute("MusicUrl") + ";" + xmlelement.GetAttribute("LikeCount");
                     ssizemusic++;
                 }
                 string[,] szmusic = new string[ssizemusic, 2];
                 for (int i = 0; i < ssizemusic; i++)
                 {
-                    string[] my = szmusicurllike[i].Split(';');
-                    szmusic[i, 0] = my[0];
-                    szmusic[i, 1] = my[1];
+                    int my = szmusicurllike[i].LastIndexOf(';');
+                    szmusic[i, 0] = szmusicurllike[i].Substring(0, my);
+                    szmusic[i, 1] = szmusicurllike[i].Substring(my + 1);
                 }
                 szmusicurllike = null;
                 // Bubble sort on the numeric count, descending; the strict < keeps songs with
@@ -238,11 +240,11 @@ namespace MiniMusicPlayer
         #endregion
         #region 播放器无法识别此格式
         /// <summary>
-        /// Turns a player error event into an exception thrown on the UI thread.
+        /// Shows a player error event as the read-error message.
         /// </summary>
         private void axWMusicPlayer_ErrorEvent(object sender, EventArgs e)
         {
-            throw new Exception("读取歌曲错误，请重试！");
+            MessageBox.Show("读取歌曲错误，请重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         #endregion
         #region 设置当前歌曲播放时间
@@ -531,12 +533,12 @@ namespace MiniMusicPlayer
         /// </summary>
         private void MiniMusicPlayer_MouseUp(object sender, MouseEventArgs e)
         {
-            if (Left <= 0)
-                Left = 0;
-            if (Top <= 0)
-                Top = 0;
-            int tmpNumberWidth = Screen.GetWorkingArea(this).Width;
-            int tmpNumberHeight = Screen.GetWorkingArea(this).Height;
+            if (Left <= Screen.GetWorkingArea(this).Left)
+                Left = Screen.GetWorkingArea(this).Left;
+            if (Top <= Screen.GetWorkingArea(this).Top)
+                Top = Screen.GetWorkingArea(this).Top;
+            int tmpNumberWidth = Screen.GetWorkingArea(this).Right;
+            int tmpNumberHeight = Screen.GetWorkingArea(this).Bottom;
             if (Left + this.Width >= tmpNumberWidth)
                 Left = tmpNumberWidth - this.Width;
             if (Top + this.Height >= tmpNumberHeight)
@@ -624,8 +626,8 @@ namespace MiniMusicPlayer
         #region 播放模式
         /// <summary>
         /// Each mode item calls setMode for one player mode and then checks only itself among the
-        /// four items. This one and 顺序播放 turn shuffle off, 全部循环 turns loop on without touching
-        /// shuffle, and 随机播放 turns shuffle on.
+        /// four items. This one and 顺序播放 turn shuffle off, 顺序播放 also turns loop off, 全部循环
+        /// turns loop on without touching shuffle, and 随机播放 turns shuffle on.
         /// </summary>
         private void 单曲循环ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -646,6 +648,7 @@ namespace MiniMusicPlayer
         private void 顺序播放ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.axWMusicPlayer.settings.setMode("shuffle", false);
+            this.axWMusicPlayer.settings.setMode("loop", false);
             this.单曲循环ToolStripMenuItem.Checked = false;
             this.全部循环ToolStripMenuItem.Checked = false;
             this.顺序播放ToolStripMenuItem.Checked = true;

@@ -75,7 +75,7 @@ namespace UCCurrentTime
             get { return this.Width; }
             set
             {
-                if (this.Width < 16)
+                if (value < 16)
                 {
                     this.Width = value + 16;
                 }
