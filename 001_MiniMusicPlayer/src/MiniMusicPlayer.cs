@@ -533,12 +533,13 @@ namespace MiniMusicPlayer
         /// </summary>
         private void MiniMusicPlayer_MouseUp(object sender, MouseEventArgs e)
         {
-            if (Left <= Screen.GetWorkingArea(this).Left)
-                Left = Screen.GetWorkingArea(this).Left;
-            if (Top <= Screen.GetWorkingArea(this).Top)
-                Top = Screen.GetWorkingArea(this).Top;
-            int tmpNumberWidth = Screen.GetWorkingArea(this).Right;
-            int tmpNumberHeight = Screen.GetWorkingArea(this).Bottom;
+            Rectangle workingArea = Screen.GetWorkingArea(this);
+            if (Left <= workingArea.Left)
+                Left = workingArea.Left;
+            if (Top <= workingArea.Top)
+                Top = workingArea.Top;
+            int tmpNumberWidth = workingArea.Right;
+            int tmpNumberHeight = workingArea.Bottom;
             if (Left + this.Width >= tmpNumberWidth)
                 Left = tmpNumberWidth - this.Width;
             if (Top + this.Height >= tmpNumberHeight)
