@@ -40,13 +40,13 @@ namespace MiniMusicPlayer
         /// Cursor offset inside the form recorded on left mouse down; MouseMove shifts the form by
         /// the distance the cursor has moved from it.
         /// </summary>
-        private int FormPositioX;
-        private int FormPositioY;
+        private int FormPositionX;
+        private int FormPositionY;
         /// <summary>
         /// True while the main window is shown; the tray double-click and the show/hide menu items
         /// flip it together with Visible.
         /// </summary>
-        bool arg = true;
+        bool windowShown = true;
         /// <summary>
         /// Shutdown time text accepted by the time box, or empty when none is set.
         /// </summary>
@@ -84,12 +84,12 @@ namespace MiniMusicPlayer
             // The designer creates timer1 enabled; stopping it here keeps the display idle until
             // PlayControl starts playback.
             this.timer1.Stop();
-            // A new empty playlist becomes the current one before FillCurrenrList appends to it.
+            // A new empty playlist becomes the current one before FillCurrentList appends to it.
             this.axWMusicPlayer.currentPlaylist = this.axWMusicPlayer.newPlaylist("MusicPlayList", "");
             SetpicBoxConver();//设置歌曲封面LOGO，若不存在预填充图片
-            // Must run before FillCurrenrList, which loads this file and expects a MusicList root.
+            // Must run before FillCurrentList, which loads this file and expects a MusicList root.
             IsCreateXmlFile();//判断XML文件是否存在，若不存在则创建XML文件
-            FillCurrenrList();//遍历XML文件，排序后按照喜爱度的高低进行播放
+            FillCurrentList();//遍历XML文件，排序后按照喜爱度的高低进行播放
             // Starting at 70, the Ctrl+Alt+Up/Down steps of 5 land exactly on 100 and 0.
             this.axWMusicPlayer.settings.volume = 70;//设置播放器默认音量
         }
@@ -121,7 +121,7 @@ namespace MiniMusicPlayer
         /// appends their MusicUrl values to the current playlist in that order. With an empty
         /// MusicList, or no file because IsCreateXmlFile could not create it, it adds nothing.
         /// </summary>
-        protected void FillCurrenrList()
+        protected void FillCurrentList()
         {
             if (!File.Exists(xmlfile))
                 return;
@@ -512,8 +512,8 @@ namespace MiniMusicPlayer
         {
             if (e.Button == MouseButtons.Left)
             {
-                FormPositioX = e.X;
-                FormPositioY = e.Y;
+                FormPositionX = e.X;
+                FormPositionY = e.Y;
             }
         }
         private void MiniMusicPlayer_MouseMove(object sender, MouseEventArgs e)
@@ -522,8 +522,8 @@ namespace MiniMusicPlayer
             {
                 // Moving by the cursor's distance from the grab point keeps that point under the
                 // cursor.
-                this.Left += e.X - FormPositioX;
-                this.Top += e.Y - FormPositioY;
+                this.Left += e.X - FormPositionX;
+                this.Top += e.Y - FormPositionY;
             }
         }
         /// <summary>
@@ -586,42 +586,42 @@ namespace MiniMusicPlayer
         #region 双击托盘图标隐藏或显示主窗口
         /// <summary>
         /// Toggles the window between shown and hidden, shows only the matching show or hide menu
-        /// item, and keeps arg equal to Visible.
+        /// item, and keeps windowShown equal to Visible.
         /// </summary>
         private void MynotifyIcon_DoubleClick(object sender, EventArgs e)
         {
-            if (arg == true)
+            if (windowShown == true)
             {
-                arg = false;
+                windowShown = false;
                 this.显示主窗口DToolStripMenuItem.Visible = true;
                 this.隐藏主窗口HToolStripMenuItem.Visible = false;
                 this.Visible = false;
             }
             else
             {
-                arg = true;
+                windowShown = true;
                 this.隐藏主窗口HToolStripMenuItem.Visible = true;
                 this.显示主窗口DToolStripMenuItem.Visible = false;
                 this.Visible = true;
             }
         }
         /// <summary>
-        /// Menu counterparts of the double-click toggle; each sets arg so the next double-click
-        /// does the opposite.
+        /// Menu counterparts of the double-click toggle; each sets windowShown so the next
+        /// double-click does the opposite.
         /// </summary>
         private void 显示主窗口DToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.显示主窗口DToolStripMenuItem.Visible = false;
             this.隐藏主窗口HToolStripMenuItem.Visible = true;
             this.Visible = true;
-            arg = true;
+            windowShown = true;
         }
         private void 隐藏主窗口HToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.隐藏主窗口HToolStripMenuItem.Visible = false;
             this.显示主窗口DToolStripMenuItem.Visible = true;
             this.Visible = false;
-            arg = false;
+            windowShown = false;
         }
         #endregion
         #region 播放模式
@@ -828,7 +828,7 @@ namespace MiniMusicPlayer
         #region 增加歌曲喜爱度
         /// <summary>
         /// Increments LikeCount of every XML entry whose MusicUrl equals the current media's
-        /// sourceURL and saves the file. The live playlist is not reordered; FillCurrenrList uses
+        /// sourceURL and saves the file. The live playlist is not reordered; FillCurrentList uses
         /// the new counts on the next start.
         /// </summary>
         private void btnFavorite_Click(object sender, EventArgs e)
@@ -901,13 +901,13 @@ namespace MiniMusicPlayer
         /// <summary>
         /// Each skin item sets the form background and the skin folder, then reloads the button
         /// faces and checks only its own menu item. The folder must be set first, because
-        /// SetBtnWhite and SetBtnBlackBtn both read changeBackPath.
+        /// SetBtnWhite and SetBtnBlack both read changeBackPath.
         /// </summary>
         private void 默认DToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.BackgroundImage = Image.FromFile(PathBase + "/Images/ALLbackimages.png");
             this.changeBackPath = "black/";
-            SetBtnBlackBtn();
+            SetBtnBlack();
             SetItemCheck(true, false, false, false, false, false, false);
         }
         private void 木质WToolStripMenuItem_Click(object sender, EventArgs e)
@@ -978,7 +978,7 @@ namespace MiniMusicPlayer
         /// Same loading as SetBtnWhite; the folder in changeBackPath alone decides which skin's
         /// images appear.
         /// </summary>
-        private void SetBtnBlackBtn()
+        private void SetBtnBlack()
         {
             btnPlay.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + playImage_on);
             btnPreview.BackgroundImage = Image.FromFile(PathBase + "/Images/" + changeBackPath + "preview_on.png");
