@@ -105,10 +105,10 @@ namespace MiniMusicPlayer
             // A process with the same module name, less its extension, counts as a copy; when more
             // than one such process exists, this instance disposes the form and ends its message
             // loop.
-            String replicationRun = Process.GetCurrentProcess().MainModule.ModuleName;
-            String nameWithoutSuffix = Path.GetFileNameWithoutExtension(replicationRun);
-            Process[] bb = Process.GetProcessesByName(nameWithoutSuffix);
-            if (bb.Length > 1)
+            String moduleName = Process.GetCurrentProcess().MainModule.ModuleName;
+            String nameWithoutSuffix = Path.GetFileNameWithoutExtension(moduleName);
+            Process[] processes = Process.GetProcessesByName(nameWithoutSuffix);
+            if (processes.Length > 1)
             {
                 this.Dispose();
                 Application.ExitThread();
@@ -144,9 +144,9 @@ namespace MiniMusicPlayer
                 string[,] szmusic = new string[ssizemusic, 2];
                 for (int i = 0; i < ssizemusic; i++)
                 {
-                    int my = szmusicurllike[i].LastIndexOf(';');
-                    szmusic[i, 0] = szmusicurllike[i].Substring(0, my);
-                    szmusic[i, 1] = szmusicurllike[i].Substring(my + 1);
+                    int separator = szmusicurllike[i].LastIndexOf(';');
+                    szmusic[i, 0] = szmusicurllike[i].Substring(0, separator);
+                    szmusic[i, 1] = szmusicurllike[i].Substring(separator + 1);
                 }
                 szmusicurllike = null;
                 // Bubble sort on the numeric count, descending; the strict < keeps songs with
@@ -216,10 +216,10 @@ namespace MiniMusicPlayer
             // Next(1, 11) returns 1 to 10, picking one of ten cover images; when the chosen file
             // is absent Ambupicture3.png is used instead.
             Random ran = new Random();
-            int seed = ran.Next(1, 11);
-            if (System.IO.File.Exists(PathBase + "/Images/Ambupicture" + seed.ToString() + ".png"))
+            int coverNumber = ran.Next(1, 11);
+            if (System.IO.File.Exists(PathBase + "/Images/Ambupicture" + coverNumber.ToString() + ".png"))
             {
-                this.picBoxConver.Image = Image.FromFile(PathBase + "/Images/Ambupicture" + seed.ToString() + ".png");
+                this.picBoxConver.Image = Image.FromFile(PathBase + "/Images/Ambupicture" + coverNumber.ToString() + ".png");
             }
             else
             {
@@ -234,8 +234,8 @@ namespace MiniMusicPlayer
         /// </summary>
         protected override void OnResize(EventArgs e)
         {
-            borderStyle Resize = new borderStyle(this.Width, this.Height, 0);//定义改变窗口尺寸事件
-            this.Region = new Region(Resize.graPath);
+            borderStyle border = new borderStyle(this.Width, this.Height, 0);//定义改变窗口尺寸事件
+            this.Region = new Region(border.graPath);
         }
         #endregion
         #region 播放器无法识别此格式
@@ -672,8 +672,8 @@ namespace MiniMusicPlayer
         private void 帮助HToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.帮助HToolStripMenuItem.Enabled = false;
-            HelpForm tmgHelpForm = new HelpForm();
-            if (tmgHelpForm.ShowDialog() == DialogResult.OK)
+            HelpForm helpForm = new HelpForm();
+            if (helpForm.ShowDialog() == DialogResult.OK)
                 this.帮助HToolStripMenuItem.Enabled = true;
         }
         #endregion
@@ -711,12 +711,12 @@ namespace MiniMusicPlayer
                 try
                 {
                     DateTime dt = DateTime.Parse(this.关机时间toolStripTextBox.Text);
-                    TimeSpan tpspan1 = new TimeSpan(dt.Hour, dt.Minute, 0);
+                    TimeSpan chosenTime = new TimeSpan(dt.Hour, dt.Minute, 0);
                     // For an equal minute the user is asked first; Yes shuts down at once and sets
                     // the shutdown tray icon, No returns. The past and future checks
                     // below are both false for an equal minute, so nothing is stored in
                     // ShutDownTime on this path.
-                    if (tpspan1.CompareTo(new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0)) == 0)
+                    if (chosenTime.CompareTo(new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0)) == 0)
                     {
                         if (MessageBox.Show("你设定的关机时间是当前计算机时间，是否直接关机？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                         {
@@ -726,12 +726,12 @@ namespace MiniMusicPlayer
                         else
                             return;
                     }
-                    if (tpspan1.CompareTo(new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0)) < 0)
+                    if (chosenTime.CompareTo(new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0)) < 0)
                     {
                         MessageBox.Show("此时间已是过去时间，设定无效", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (tpspan1.CompareTo(new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0)) > 0)
+                    if (chosenTime.CompareTo(new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0)) > 0)
                     {
                         ShutDownTime = this.关机时间toolStripTextBox.Text;
                         Process.Start("shutdown", "-s -t " + (int)(dt - DateTime.Now).TotalSeconds);
@@ -803,11 +803,11 @@ namespace MiniMusicPlayer
                         // MusicName is the file name before its last '.'. A name without a '.'
                         // makes Substring throw, which the catch below reports; the XML is then
                         // not saved, while songs already appended stay in the playlist.
-                        string likename = Path.GetFileName(str).Substring(0, Path.GetFileName(str).LastIndexOf('.'));
+                        string musicName = Path.GetFileName(str).Substring(0, Path.GetFileName(str).LastIndexOf('.'));
                         axWMusicPlayer.currentPlaylist.appendItem(axWMusicPlayer.newMedia(str));
                         XmlElement xmlelem = xmldoc.CreateElement("MusicProperty");
                         xmlelem.SetAttribute("MusicUrl", str);
-                        xmlelem.SetAttribute("MusicName", likename);
+                        xmlelem.SetAttribute("MusicName", musicName);
                         xmlelem.SetAttribute("LikeCount", "0");
                         xmlnode.AppendChild(xmlelem);
                         // Processes pending window messages between files so the form keeps
@@ -989,14 +989,14 @@ namespace MiniMusicPlayer
         /// <summary>
         /// Sets the check mark of the seven skin items from the arguments, in menu order.
         /// </summary>
-        private void SetItemCheck(bool def, bool wood, bool sky, bool slid, bool et, bool blue,bool abs)
+        private void SetItemCheck(bool def, bool wood, bool sky, bool texture, bool universe, bool dream,bool abs)
         {
             this.默认DToolStripMenuItem.Checked = def;
             this.木质WToolStripMenuItem.Checked = wood;
             this.天空TToolStripMenuItem.Checked =sky;
-            this.纹理LToolStripMenuItem.Checked = slid;
-            this.宇宙EToolStripMenuItem.Checked = et;
-            this.梦幻BToolStripMenuItem.Checked = blue;
+            this.纹理LToolStripMenuItem.Checked = texture;
+            this.宇宙EToolStripMenuItem.Checked = universe;
+            this.梦幻BToolStripMenuItem.Checked = dream;
             this.抽象AToolStripMenuItem.Checked = abs;
         }
         #endregion
