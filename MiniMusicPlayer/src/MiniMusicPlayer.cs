@@ -538,12 +538,10 @@ namespace MiniMusicPlayer
                 Left = workingArea.Left;
             if (Top <= workingArea.Top)
                 Top = workingArea.Top;
-            int tmpNumberWidth = workingArea.Right;
-            int tmpNumberHeight = workingArea.Bottom;
-            if (Left + this.Width >= tmpNumberWidth)
-                Left = tmpNumberWidth - this.Width;
-            if (Top + this.Height >= tmpNumberHeight)
-                Top = tmpNumberHeight - this.Height;
+            if (Left + this.Width >= workingArea.Right)
+                Left = workingArea.Right - this.Width;
+            if (Top + this.Height >= workingArea.Bottom)
+                Top = workingArea.Bottom - this.Height;
         }
         #endregion
         #region 使用Ctrl+Alt加方向键来设置音量（Ctrl+Alt+Up，Ctrl+Alt+Down）,切换歌曲（Ctrl+Alt+Left或Right）
